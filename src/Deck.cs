@@ -1,0 +1,69 @@
+using System;
+using System.Windows.Forms;
+using System.Collections;
+
+namespace BlackJack
+{
+	class Deck
+	{
+		ArrayList cards = new ArrayList();
+	
+		public Deck()
+		{	char[] s = {'s', 'c', 'd', 'h'};
+			// Each index yields value (i % 10) + 1, so values cycle 1 to 10, and suit i / 13; e.g.
+			// i = 12 gives 3 of 's'.
+			for(int i = 0; i < 52; i++)
+			{
+				int value = (i % 10) + 1;
+				char suit = s[i/13];
+				cards.Add(new Card(value, suit));
+
+			}
+		}
+		
+		public void shuffle()
+		{
+			Random rnd = new Random();
+			ArrayList shuffled = new ArrayList();
+			int index;
+			foreach(Card card in cards) 
+			{
+				// Next(0, 0) returns 0, so the first card goes in at index 0; the upper bound is
+				// exclusive, so a card is never placed after the last one.
+				index = rnd.Next(0,shuffled.Count);
+				shuffled.Insert(index, card);
+				// The whole list is reversed after every insert.
+				shuffled.Reverse();
+			}
+			cards = shuffled;
+		}
+		
+		public Card deal()
+		{
+			// An empty deck shows a message and returns null, so callers must check for null.
+			if (cards.Count > 0)
+			{
+				// Cards are always dealt from the front.
+				Card c = (Card)cards[0];
+				cards.RemoveAt(0);
+				return c;
+			}
+			else 
+			{
+				MessageBox.Show("NO MOAR CARDS!!!");
+				return null;
+			}
+		}
+		
+		public override string ToString()
+		{
+			string r = "";
+			foreach(Card card in cards) 
+			{
+				r += card.ToString();
+				r += "\n";
+			}
+			return r;
+		}
+	}
+}
