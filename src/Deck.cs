@@ -10,11 +10,11 @@ namespace BlackJack
 	
 		public Deck()
 		{	char[] s = {'s', 'c', 'd', 'h'};
-			// Each index yields value (i % 10) + 1, so values cycle 1 to 10, and suit i / 13; e.g.
-			// i = 12 gives 3 of 's'.
+			// Each index yields rank (i % 13) + 1, ten to king counting 10, and suit i / 13; e.g.
+			// i = 12 gives 10 of 's'.
 			for(int i = 0; i < 52; i++)
 			{
-				int value = (i % 10) + 1;
+				int value = Math.Min((i % 13) + 1, 10);
 				char suit = s[i/13];
 				cards.Add(new Card(value, suit));
 
@@ -28,9 +28,8 @@ namespace BlackJack
 			int index;
 			foreach(Card card in cards) 
 			{
-				// Next(0, 0) returns 0, so the first card goes in at index 0; the upper bound is
-				// exclusive, so a card is never placed after the last one.
-				index = rnd.Next(0,shuffled.Count);
+				// The upper bound is exclusive, so a card can go in at any place from 0 to Count.
+				index = rnd.Next(0,shuffled.Count + 1);
 				shuffled.Insert(index, card);
 				// The whole list is reversed after every insert.
 				shuffled.Reverse();
