@@ -48,7 +48,7 @@ namespace BlackJack
 			return c;
 		}
 
-		string show(Hand h)
+		string describe(Hand h)
 		{
 			string r = "";
 			r += h.ToString();
@@ -60,7 +60,7 @@ namespace BlackJack
 		void end(string r)
 		{
 			result.Text = r;
-			dealerArea.Text = show(ai.myh);
+			dealerArea.Text = describe(ai.myh);
 			hitButton.Enabled = false;
 			standButton.Enabled = false;
 		}
@@ -75,7 +75,7 @@ namespace BlackJack
 				ai.myh.acceptCard(draw());
 			}
 			dealerArea.Text = ai.ToString();
-			playerArea.Text = show(player);
+			playerArea.Text = describe(player);
 			result.Text = "";
 			hitButton.Enabled = true;
 			standButton.Enabled = true;
@@ -84,7 +84,7 @@ namespace BlackJack
 		void hit(object sender, EventArgs e)
 		{
 			player.acceptCard(draw());
-			playerArea.Text = show(player);
+			playerArea.Text = describe(player);
 			if (player.isBust())
 				end("You lost");
 		}

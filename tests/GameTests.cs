@@ -10,7 +10,7 @@ public class GameTests
 		f.Show();
 	}
 
-	string show(Hand h)
+	string describe(Hand h)
 	{
 		return h + "Total: " + h.getSum();
 	}
@@ -18,7 +18,7 @@ public class GameTests
 	void ended(string result)
 	{
 		Assert.Equal(result, f.result.Text);
-		Assert.Equal(show(f.ai.myh), f.dealerArea.Text);
+		Assert.Equal(describe(f.ai.myh), f.dealerArea.Text);
 		Assert.False(f.hitButton.Enabled || f.standButton.Enabled);
 	}
 
@@ -30,7 +30,7 @@ public class GameTests
 		Assert.Equal(48, f.deck.ToString().Split('\n').Length - 1);
 		Assert.Equal(f.ai.ToString(), f.dealerArea.Text);
 		Assert.StartsWith("??? of ???\n", f.dealerArea.Text);
-		Assert.Equal(show(f.player), f.playerArea.Text);
+		Assert.Equal(describe(f.player), f.playerArea.Text);
 	}
 
 	[Fact]
@@ -40,7 +40,7 @@ public class GameTests
 		{
 			f.hitButton.PerformClick();
 			Assert.Equal(n, f.player.cards.Count);
-			Assert.Equal(show(f.player), f.playerArea.Text);
+			Assert.Equal(describe(f.player), f.playerArea.Text);
 		}
 		ended("You lost");
 	}
