@@ -24,12 +24,13 @@ public class DeckTests
 	[Fact]
 	public void shuffleKeepsCardsAndLetsAnyComeFirst()
 	{
+		string[] all = sorted(new Deck());
 		HashSet<string> first = new HashSet<string>();
 		for (int i = 0; i < 300; i++)
 		{
 			Deck d = new Deck();
 			d.shuffle();
-			Assert.Equal(sorted(new Deck()), sorted(d));
+			Assert.Equal(all, sorted(d));
 			first.Add(d.deal().ToString());
 		}
 		Assert.True(first.Count > 26, first.Count.ToString());
